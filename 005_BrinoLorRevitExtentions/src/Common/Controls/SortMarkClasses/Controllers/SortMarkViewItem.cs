@@ -1,0 +1,24 @@
+namespace BrinoLor.Revit.Extentions.Common.Controls.SortMarkClasses.Controllers
+{
+    /// <summary>
+    /// One renumbering row, with every mark and position held as text.
+    /// </summary>
+    public class SortMarkViewItem
+    {
+        public string CurrentMark { get; set; }
+        public string NewMark { get; set; }
+
+        public string SortMarkId { get; set; }
+        public string LastSortMarkId { get; set; }
+
+        public string CalculatedSortMarkId { get; set; }
+        public string LastCalculatedSortMarkId { get; set; }
+
+        public override string ToString()
+        {
+            // Null properties print as empty text, and both calculated ids are labelled "Index"
+            // rather than "Sort Mark Id".
+            return $"CurrentMark : {CurrentMark}, New Mark : {NewMark}, Sort Mark Id : {SortMarkId}, Last Sort Mark Id : {LastSortMarkId}, Calculated Index : {CalculatedSortMarkId}, Last Calculated Index : {LastCalculatedSortMarkId}";
+        }
+    }
+}

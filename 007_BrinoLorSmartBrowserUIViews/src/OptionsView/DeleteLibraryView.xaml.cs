@@ -1,0 +1,18 @@
+using BrinoLor.Wpf.Extensions.Base;
+using BrinoLor.SmartBrowser.UI.ViewModels.OptionsViewModel;
+using System.Windows.Controls;
+
+namespace BrinoLor.SmartBrowser.UI.Views.OptionsView
+{
+	/// <summary>
+	/// Interaction logic for DeleteLibraryView.xaml
+	/// </summary>
+	public partial class DeleteLibraryView : UserControl
+	{
+		public DeleteLibraryView()
+		{
+			// Nothing beyond InitializeComponent; this class sets no DataContext.
+			InitializeComponent();
+		}
+	}
+}
