@@ -1,0 +1,10 @@
+namespace BrinoLor.GeometryAnalyzer.Models
+{
+	public class CutInfo
+	{
+	}
+
+	public class FaceInfo
+	{
+	}
+}

@@ -1,0 +1,7 @@
+namespace BrinoLor.Revit.ExcelReader.Utils.Interfaces
+{
+	public interface IArgument<out T>
+	{
+		T Value { get; }
+	}
+}
