@@ -63,3 +63,12 @@ public class FilteredElementCollector
 
     public IList<Element> ToElements() => _elements.ToList();
 }
+
+public enum StorageType
+{
+    None,
+    Integer,
+    Double,
+    String,
+    ElementId
+}

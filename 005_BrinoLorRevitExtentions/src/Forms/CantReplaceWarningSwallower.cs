@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using BrinoLor.CollectionExtensions;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
 

@@ -1,14 +1,10 @@
 using Autodesk.Revit.DB;
 using Autodesk.Revit;
 using Autodesk.Revit.UI;
-using Autodesk.Revit.DB.Architecture;
-using Autodesk.Revit.DB.ExtensibleStorage;
-using Autodesk.Revit.DB.IFC;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
 using System.Windows;
-using Autodesk.Revit.DB.Events;
 using System.Security;
 using System.Security.Permissions;
 using System.Windows.Media;

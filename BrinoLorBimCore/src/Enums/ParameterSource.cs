@@ -1,0 +1,6 @@
+namespace BrinoLor.BimCore.Enums;
+
+public enum ParameterSource
+{
+    Instance
+}

@@ -1,0 +1,26 @@
+using Autodesk.Revit.DB;
+using BrinoLor.BimCore.Enums;
+
+namespace BrinoLor.BimCore.Models.Parameters;
+
+/// <summary>
+/// A parameter as the pickers list it.
+/// </summary>
+public class ParamInfo
+{
+    public string Uid { get; set; }
+    public string Name { get; set; }
+    public ParameterSource Source { get; set; }
+    public StorageType ParamStorageType { get; set; }
+    public bool IsReadOnly { get; set; }
+
+    public ParamInfo()
+    {
+    }
+
+    public ParamInfo(string uid, string name)
+    {
+        Uid = uid;
+        Name = name;
+    }
+}
