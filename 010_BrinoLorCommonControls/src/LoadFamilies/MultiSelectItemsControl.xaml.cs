@@ -31,9 +31,9 @@ public class MultiSelectItemsWithColumnCaptions<T> : BindableBase
     /// <summary>
     /// Starts empty rather than null, so bindings see no rows until Items is set.
     /// </summary>
-    private List<MultiSelectItemModel<T>> _items = new List<MultiSelectItemModel<T>>();
+    private List<SelectItemModel<T>> _items = new List<SelectItemModel<T>>();
 
-    public List<MultiSelectItemModel<T>> Items
+    public List<SelectItemModel<T>> Items
     {
         get
         {

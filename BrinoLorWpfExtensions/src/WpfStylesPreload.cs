@@ -1,0 +1,8 @@
+namespace BrinoLor.Wpf.Extensions;
+
+/// <summary>
+/// Creating one loads this library before a view's XAML needs it.
+/// </summary>
+public class WpfStylesPreload
+{
+}
