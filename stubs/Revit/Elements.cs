@@ -38,6 +38,10 @@ public class Category
 /// <summary>A document holding its elements in memory; the caller adds them.</summary>
 public partial class Document
 {
+    public string Title { get; set; }
+    public string PathName { get; set; }
+    public bool IsClosed { get; set; }
+
     public List<Element> Elements { get; } = new();
 
     public T Add<T>(T element) where T : Element
@@ -62,13 +66,4 @@ public class FilteredElementCollector
     }
 
     public IList<Element> ToElements() => _elements.ToList();
-}
-
-public enum StorageType
-{
-    None,
-    Integer,
-    Double,
-    String,
-    ElementId
 }

@@ -9,3 +9,14 @@ public static class TaskDialog
         Console.WriteLine($"{title}: {mainInstruction}");
     }
 }
+
+/// <summary>The Revit session; the caller creates it.</summary>
+public class UIApplication
+{
+    public UIApplication(Autodesk.Revit.ApplicationServices.Application application)
+    {
+        Application = application;
+    }
+
+    public Autodesk.Revit.ApplicationServices.Application Application { get; }
+}
