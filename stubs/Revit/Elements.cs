@@ -17,6 +17,7 @@ public class Element
     public string UniqueId { get; set; } = Guid.NewGuid().ToString();
     public virtual string Name { get; set; }
     public Document Document { get; set; }
+    public List<Parameter> Parameters { get; } = new();
 }
 
 public class Family : Element
