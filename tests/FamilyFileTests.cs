@@ -62,7 +62,7 @@ public class FamilyFileTests
         Assert.Equal(2, withCatalog.TypeCatalogInfo.Rows.Count);
         var d900 = door.FamilyManager.Types.Single(t => t.Name == "D900");
         Assert.Equal((900.0, "A,1"), (d900.AsDouble(door.FamilyManager.Parameters[2]), d900.AsString(door.FamilyManager.Parameters[0])));
-        Assert.Equal(3, door.FamilyManager.Types.Size);
+        Assert.Equal(new[] { "D900", "D1000" }, door.FamilyManager.Types.Select(t => t.Name));
         Assert.Null(withoutCatalog.TypeCatalogInfo);
         Assert.Null(withoutCatalog.ErrorMessage);
         Assert.NotEmpty(missing.ErrorMessage);
@@ -75,11 +75,10 @@ public class FamilyFileTests
         door.FamilyManager.Set(door.FamilyManager.Parameters[0], "said \"A\", 1");
 
         var catalog = TypeCatalogInfo.GenerateTypeCatalog(door, null);
-        Assert.True(catalog.AddTypeCatalogTypeAndRemoveAllOtherTypes() && catalog.Export());
+        Assert.True(catalog.Export());
         var read = new TypeCatalogInfo(Path.Combine(_files.Folder, "Door.txt"));
 
         Assert.Equal(new[] { "Mark##OTHER##", "Type Mark##OTHER##", "Width##NUMBER##GENERAL" }, read.Headers);
         Assert.Equal(new[] { new[] { "D900", "", "", "900.5" }, new[] { "D1000", "said \"A\", 1", "", "1000" } }, read.Rows);
-        Assert.Equal("Door", Assert.Single(door.FamilyManager.Types).Name);
     }
 }

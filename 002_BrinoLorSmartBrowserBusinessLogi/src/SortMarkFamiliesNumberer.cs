@@ -263,22 +263,16 @@ namespace BrinoLor.SmartBrowser.BusinessLogic.FamiliesRenumbering
                                     {
                                         t.Commit();
                                     }
-                                    // Saving happens only when at least one type received its
-                                    // mark, so a family in which every type failed is closed
-                                    // unchanged and keeps its original file timestamp.
-                                    familyDocument.Save();
-                                    familyDocument.Close(false);
                                     try
                                     {
                                         bool typeCatalogRearranged = false;
                                         if (familyDocumentResult.TypeCatalogInfo != null)
                                         {
-                                            // The outer transaction was committed and the document
-                                            // saved and closed just above, so this restart runs
-                                            // against a closed document; any exception from here
-                                            // on is swallowed by the surrounding empty catch and
-                                            // leads to the archive step being skipped for that
-                                            // family.
+                                            // The outer transaction was committed just above and
+                                            // the document is still open, so the catalog is
+                                            // rearranged in a new one before the family is saved;
+                                            // any exception from here on is swallowed by the
+                                            // surrounding empty catch.
                                             t.Start(CurrentComponent.Component.DisplayName);
                                             //only if writing to Type Catalog was made successfull, rearrange the type Catalog
                                             var catalogForFamily = BrinoLor.ElementUtils.TypeCatalogUtilities.TypeCatalogInfo.GenerateTypeCatalog(familyDocument, null);
@@ -294,21 +288,24 @@ namespace BrinoLor.SmartBrowser.BusinessLogic.FamiliesRenumbering
                                         // When the family has no type catalog, or rearranging it
                                         // failed, the sibling .txt next to the .rfa is renamed
                                         // with a timestamp so a stale type list is no longer
-                                        // picked up beside the renumbered family. Only the first
-                                        // ".rfa" text is not targeted: Replace swaps every
-                                        // occurrence in the path, so a folder name containing
-                                        // ".rfa" would also change.
+                                        // picked up beside the renumbered family. Only the
+                                        // file's extension is changed, not a folder's name.
                                         if (familyDocumentResult.TypeCatalogInfo == null || (familyDocumentResult.TypeCatalogInfo != null && !typeCatalogRearranged))
                                         {
-                                            if (InputOutputUtilities.FileExists(path.Replace(".rfa", ".txt")))
+                                            if (InputOutputUtilities.FileExists(System.IO.Path.ChangeExtension(path, ".txt")))
                                             {
-                                                InputOutputUtilities.MoveFile(path.Replace(".rfa", ".txt"), path.Replace(".rfa", "." + Revit.SmartBrowser.CgTraderWeb.Functions.GetTimestampWithHoursAndMinutes(DateTime.Now, true) + ".txt"));
+                                                InputOutputUtilities.MoveFile(System.IO.Path.ChangeExtension(path, ".txt"), System.IO.Path.ChangeExtension(path, "." + Revit.SmartBrowser.CgTraderWeb.Functions.GetTimestampWithHoursAndMinutes(DateTime.Now, true) + ".txt"));
                                             }
                                         }
                                     }
                                     catch
                                     {
                                     }
+                                    // Saving happens only when at least one type received its
+                                    // mark, so a family in which every type failed is closed
+                                    // unchanged and keeps its original file timestamp.
+                                    familyDocument.Save();
+                                    familyDocument.Close(false);
                                 }
                                 else
                                 {
@@ -624,10 +621,9 @@ namespace BrinoLor.SmartBrowser.BusinessLogic.FamiliesRenumbering
         /// </summary>
         private void ShowReport(string categoryName, ParameterData markParameter, NumberingResult numberingFamiliesResult)
         {
-            // A family whose file never opened has an empty type list, which All treats as
-            // success, so such a family is only reported through the detailed view when another
-            // family fails.
-            if (numberingFamiliesResult.RenumberedFamilies.All(x => x.RenumberedTypes.All(t => t.Success)))
+            // A family whose file never opened carries its message and is not valid, so it is
+            // reported through the detailed view.
+            if (numberingFamiliesResult.RenumberedFamilies.All(x => x.IsValid()))
             {
                 _messageDialogService.ShowOkDialog(SmartBrowserMui.GetString("labelSortAndMarkElements", "Sort and Mark Elements"),
                     $"{string.Format(SmartBrowserMui.GetString("messageElementsOfCategoryRenumbered"), numberingFamiliesResult.RenumberedFamilies.Count, categoryName, markParameter.ParameterName)}");

@@ -26,8 +26,8 @@ namespace BrinoLor.SmartBrowser.DAL.Services
         }
 
         /// <summary>
-        /// Opens the family; when a type catalog (the .txt beside the .rfa) is there, its types are
-        /// loaded into the family so that they can be edited there.
+        /// Opens the family; when a type catalog (the .txt beside the .rfa) is there, the family's
+        /// types are made the catalog's, so that they can be edited there.
         /// </summary>
         public FamilyRfaDocumentResult Open(string path)
         {
@@ -38,11 +38,12 @@ namespace BrinoLor.SmartBrowser.DAL.Services
                 var catalogPath = Path.ChangeExtension(path, ".txt");
                 if (File.Exists(catalogPath))
                 {
-                    result.TypeCatalogInfo = new TypeCatalogInfo(catalogPath);
+                    result.TypeCatalogInfo = new TypeCatalogInfo(catalogPath, result.Doc);
                     using (var transaction = new Transaction(result.Doc))
                     {
                         transaction.Start(CurrentComponent.Component.DisplayName);
-                        result.TypeCatalogInfo.LoadTypes(result.Doc);
+                        if (!result.TypeCatalogInfo.AddTypeCatalogTypeAndRemoveAllOtherTypes())
+                            throw new InvalidOperationException($"The type catalog {catalogPath} can't be loaded.");
                         transaction.Commit();
                     }
                 }

@@ -15,11 +15,12 @@ namespace BrinoLor.ElementUtils.TypeCatalogUtilities
         private Document _familyDocument;
 
         /// <summary>
-        /// Reads the catalog file.
+        /// Reads the catalog file of the family document, if one is given.
         /// </summary>
-        public TypeCatalogInfo(string path)
+        public TypeCatalogInfo(string path, Document familyDocument = null)
         {
             Path = path;
+            _familyDocument = familyDocument;
             var lines = File.ReadAllLines(path).Where(l => !string.IsNullOrWhiteSpace(l)).Select(SplitLine).ToList();
             Headers = lines[0].Skip(1).ToList();
             Rows = lines.Skip(1).ToList();
@@ -72,40 +73,25 @@ namespace BrinoLor.ElementUtils.TypeCatalogUtilities
         }
 
         /// <summary>
-        /// Adds the catalog's types to the family, or updates those it has, with their values.
-        /// </summary>
-        public void LoadTypes(Document familyDocument)
-        {
-            var familyManager = familyDocument.FamilyManager;
-            foreach (var row in Rows)
-            {
-                familyManager.CurrentType = familyManager.Types.Cast<FamilyType>().FirstOrDefault(t => t.Name == row[0]) ?? familyManager.NewType(row[0]);
-                foreach (var parameter in familyManager.Parameters)
-                {
-                    var value = ValueOf(row, parameter.Definition.Name);
-                    if (!string.IsNullOrEmpty(value))
-                        familyManager.SetValueFromText(parameter, value);
-                }
-            }
-        }
-
-        /// <summary>
-        /// Leaves the family file one type, named after the family, since the catalog holds the
-        /// others; returns whether it succeeded.
+        /// Makes the family's types the catalog's: adds each catalog type, or updates the one of
+        /// its name, with its values, and removes every other type; returns whether it succeeded.
         /// </summary>
         public bool AddTypeCatalogTypeAndRemoveAllOtherTypes()
         {
             try
             {
                 var familyManager = _familyDocument.FamilyManager;
-                var typeName = System.IO.Path.GetFileNameWithoutExtension(_familyDocument.PathName);
-                var kept = familyManager.Types.Cast<FamilyType>().FirstOrDefault(t => t.Name == typeName) ?? familyManager.NewType(typeName);
-                foreach (var type in familyManager.Types.Cast<FamilyType>().Where(t => t != kept).ToList())
+                foreach (var row in Rows)
+                {
+                    familyManager.CurrentType = familyManager.Types.Cast<FamilyType>().FirstOrDefault(t => t.Name == row[0]) ?? familyManager.NewType(row[0]);
+                    foreach (var parameter in familyManager.Parameters.Where(p => !string.IsNullOrEmpty(ValueOf(row, p.Definition.Name))))
+                        familyManager.SetValueFromText(parameter, ValueOf(row, parameter.Definition.Name));
+                }
+                foreach (var type in familyManager.Types.Cast<FamilyType>().Where(t => !Rows.Any(r => r[0] == t.Name)).ToList())
                 {
                     familyManager.CurrentType = type;
                     familyManager.DeleteCurrentType();
                 }
-                familyManager.CurrentType = kept;
                 return true;
             }
             catch (Exception)

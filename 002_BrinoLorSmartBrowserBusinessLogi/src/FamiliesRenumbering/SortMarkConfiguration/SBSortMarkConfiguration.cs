@@ -1,8 +1,11 @@
 using System.IO;
 using System.Xml.Serialization;
+using BrinoLor.CommonControls.UI.RepositoriesUI.RepositoryManager.ViewModels;
 using BrinoLor.Repository.Repositories.Interfaces;
+using BrinoLor.Revit.Extentions.Common.Controls.SortMarkClasses.HellperClasses;
 using BrinoLor.Revit.SmartBrowser;
 using BrinoLor.SmartBrowser.Models.FamilyLibrary;
+using Prism.Events;
 
 namespace BrinoLor.SmartBrowser.BusinessLogic.FamiliesRenumbering.SortMarkConfiguration
 {
@@ -22,6 +25,19 @@ namespace BrinoLor.SmartBrowser.BusinessLogic.FamiliesRenumbering.SortMarkConfig
         public static Task<List<SBSortMarkConfiguration>> GetAllConfigurations(string categoryKey)
         {
             return Task.FromResult(new SortMarkConfigurationRepository(categoryKey).Load());
+        }
+
+        /// <summary>
+        /// The category's saved configurations, to pick from, add to and delete from. For the
+        /// "by configuration" mark parameter only those with a mark parameter of their own are
+        /// listed.
+        /// </summary>
+        public static RepositoryManager<SBSortMarkConfiguration> ConstructRepositoryManager(string categoryKey, IEventAggregator eventAggregator, ParameterData markParameter)
+        {
+            bool byConfiguration = markParameter?.ParameterGUID.IsByConfigParam() == true;
+            return new RepositoryManager<SBSortMarkConfiguration>(new SortMarkConfigurationRepository(categoryKey),
+                                                                  eventAggregator,
+                                                                  c => !byConfiguration || c.MarkParameter != null);
         }
     }
 
