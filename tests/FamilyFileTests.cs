@@ -10,9 +10,11 @@ using Xunit;
 
 namespace Tests;
 
-public class FamilyFileTests
+public class FamilyFileTests : IDisposable
 {
     private readonly FamilyFiles _files = new();
+
+    public void Dispose() => _files.Dispose();
 
     [Fact]
     public void FamilyParameterIsFoundBySharedGuidBuiltInParameterOrName()

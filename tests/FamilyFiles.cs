@@ -6,7 +6,7 @@ namespace Tests;
 /// <summary>
 /// Family documents placed in the Revit stand-in, and a folder for the files beside them.
 /// </summary>
-internal class FamilyFiles
+internal class FamilyFiles : IDisposable
 {
     public static readonly Guid MarkGuid = new("6f2d2b7e-1c3a-4b59-9d1e-2a7c5e3f8b10");
 
@@ -34,4 +34,6 @@ internal class FamilyFiles
         App.PlaceDocument(path, doc);
         return doc;
     }
+
+    public void Dispose() => Directory.Delete(Folder, true);
 }

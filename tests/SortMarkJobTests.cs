@@ -19,7 +19,7 @@ using Xunit;
 
 namespace Tests;
 
-public class SortMarkJobTests : IProgressReportService, IRepository<Families>
+public class SortMarkJobTests : IProgressReportService, IRepository<Families>, IDisposable
 {
     private readonly FamilyFiles _files = new();
     private int _saves;
@@ -88,13 +88,14 @@ public class SortMarkJobTests : IProgressReportService, IRepository<Families>
     private static object Invoke(object target, string method, params object[] args) =>
         target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
 
-    public void Show(string title) { }
-    public void ProgressInit(int max) { }
-    public void ProgressNext() { }
-    public void SetComment(string comment) { }
-    public void ShowCancelButton() { }
-    public bool WasTerminatedByUser() => false;
-    public void Hide() { }
-    public Families Load() => null;
-    public void Save(Families item) => _saves++;
+    void IProgressReportService.Show(string title) { }
+    void IProgressReportService.ProgressInit(int max) { }
+    void IProgressReportService.ProgressNext() { }
+    void IProgressReportService.SetComment(string comment) { }
+    void IProgressReportService.ShowCancelButton() { }
+    bool IProgressReportService.WasTerminatedByUser() => false;
+    void IProgressReportService.Hide() { }
+    Families IRepository<Families>.Load() => null;
+    void IRepository<Families>.Save(Families item) => _saves++;
+    public void Dispose() => _files.Dispose();
 }
