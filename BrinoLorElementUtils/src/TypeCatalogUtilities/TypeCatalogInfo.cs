@@ -12,7 +12,7 @@ namespace BrinoLor.ElementUtils.TypeCatalogUtilities
     /// </summary>
     public class TypeCatalogInfo
     {
-        private Document _familyDocument;
+        private readonly Document _familyDocument;
 
         /// <summary>
         /// Reads the catalog file of the family document, if one is given.
@@ -26,9 +26,10 @@ namespace BrinoLor.ElementUtils.TypeCatalogUtilities
             Rows = lines.Skip(1).ToList();
         }
 
-        private TypeCatalogInfo(string path, List<string> headers, List<string[]> rows)
+        private TypeCatalogInfo(string path, List<string> headers, List<string[]> rows, Document familyDocument)
         {
             Path = path;
+            _familyDocument = familyDocument;
             Headers = headers;
             Rows = rows;
         }
@@ -66,10 +67,7 @@ namespace BrinoLor.ElementUtils.TypeCatalogUtilities
             var rows = familyManager.Types.Cast<FamilyType>()
                                     .Select(t => new[] { t.Name }.Concat(parameters.Select(p => t.ValueAsText(p) ?? "")).ToArray())
                                     .ToList();
-            return new TypeCatalogInfo(catalogPath ?? System.IO.Path.ChangeExtension(familyDocument.PathName, ".txt"), headers, rows)
-            {
-                _familyDocument = familyDocument
-            };
+            return new TypeCatalogInfo(catalogPath ?? System.IO.Path.ChangeExtension(familyDocument.PathName, ".txt"), headers, rows, familyDocument);
         }
 
         /// <summary>
