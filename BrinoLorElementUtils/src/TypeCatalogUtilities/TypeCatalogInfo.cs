@@ -82,8 +82,12 @@ namespace BrinoLor.ElementUtils.TypeCatalogUtilities
                 foreach (var row in Rows)
                 {
                     familyManager.CurrentType = familyManager.Types.Cast<FamilyType>().FirstOrDefault(t => t.Name == row[0]) ?? familyManager.NewType(row[0]);
-                    foreach (var parameter in familyManager.Parameters.Where(p => !string.IsNullOrEmpty(ValueOf(row, p.Definition.Name))))
-                        familyManager.SetValueFromText(parameter, ValueOf(row, parameter.Definition.Name));
+                    foreach (var parameter in familyManager.Parameters)
+                    {
+                        var value = ValueOf(row, parameter.Definition.Name);
+                        if (!string.IsNullOrEmpty(value))
+                            familyManager.SetValueFromText(parameter, value);
+                    }
                 }
                 foreach (var type in familyManager.Types.Cast<FamilyType>().Where(t => !Rows.Any(r => r[0] == t.Name)).ToList())
                 {
