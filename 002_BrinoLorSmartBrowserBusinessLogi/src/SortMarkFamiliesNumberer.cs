@@ -189,11 +189,12 @@ namespace BrinoLor.SmartBrowser.BusinessLogic.FamiliesRenumbering
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                _messageDialogService.ShowOkDialog(SmartBrowserMui.GetString("labelSortAndMarkElements", "Sort and Mark Elements"), ex.Message);
             }
             // The progress dialog is hidden on every path, including when an exception was
-            // swallowed above.
+            // reported above.
             _progressDialogService.Hide();
             return result;
         }
