@@ -22,6 +22,8 @@ public partial class OptionsMainView
         }
         catch (Exception e)
         {
+            BrinoLor.Revit.SmartBrowser.LoggerUtilities.LoggingUtilities.WriteToLogFile(e.Message);
+            throw;
         }
     }
 }
