@@ -45,12 +45,12 @@ namespace BrinoLor.ElementExtentions.StorageClasses.CNC.DataClasses
         public CncCommand Command
         {
             get { return command; }
-            set { command = value; }
+            set { command = value; OnPropertyChanged(); }
         }
         public string CommandCode
         {
             get { return commandCode; }
-            set { commandCode = value; }
+            set { commandCode = value; OnPropertyChanged(); }
         }
 
         /// <summary>
@@ -59,18 +59,18 @@ namespace BrinoLor.ElementExtentions.StorageClasses.CNC.DataClasses
         public double DimensionFromStartEnd
         {
             get { return dimensionFromStartEnd; }
-            set { dimensionFromStartEnd = value; }
+            set { dimensionFromStartEnd = value; OnPropertyChanged(); }
         }
 
         public double CommandTolerance
         {
             get { return commandTolerance; }
-            set { commandTolerance = value; }
+            set { commandTolerance = value; OnPropertyChanged(); }
         }
         public double CommandLength
         {
             get { return commandLength; }
-            set { commandLength = value; }
+            set { commandLength = value; OnPropertyChanged(); }
         }
 
 
@@ -79,9 +79,14 @@ namespace BrinoLor.ElementExtentions.StorageClasses.CNC.DataClasses
 
         #region Event
         /// <summary>
-        /// Declared to satisfy INotifyPropertyChanged so screens can bind to this class.
+        /// Raised by each property's setter, so screens bound to this class show the new value.
         /// </summary>
         public event PropertyChangedEventHandler PropertyChanged;
+
+        protected void OnPropertyChanged([CallerMemberName] string propertyName = null)
+        {
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+        }
         #endregion
     }
 }
