@@ -151,7 +151,7 @@ namespace BrinoLor.SmartBrowser.BusinessLogic.FamiliesRenumbering
 
                                     if (sortAndMarkView.ShowDialog() == true)
                                     {
-                                        SortMarkConfiguration.SBSortMarkConfiguration? markingConfig = sortAndMarkVm.CurrentConfig;
+                                        SortMarkConfiguration.SBSortMarkConfiguration markingConfig = sortAndMarkVm.CurrentConfig;
                                         if (markingConfig != null)
                                         {
                                             var calculateMarksResult = _elementRenumberer.RenumberElements(markingConfig: markingConfig,
@@ -503,12 +503,12 @@ namespace BrinoLor.SmartBrowser.BusinessLogic.FamiliesRenumbering
                                 }
                             }
                             // When the family parameter cannot be set, the parameter on the owner
-                            // family itself is tried, first by built-in id when one is given (-1
+                            // family itself is tried, first by built-in id when one is given (INVALID
                             // means none), then by name.
                             if (!renumberingResultForType.Success)
                             {
                                 Parameter prm = null;
-                                if ((long)markParameter.BuiltInParam != -1)
+                                if (markParameter.BuiltInParam != BuiltInParameter.INVALID)
                                 {
                                     prm = familyDocument.OwnerFamily.GetParameter(markParameter.BuiltInParam);
                                 }
@@ -627,7 +627,7 @@ namespace BrinoLor.SmartBrowser.BusinessLogic.FamiliesRenumbering
             if (numberingFamiliesResult.RenumberedFamilies.All(x => x.IsValid()))
             {
                 _messageDialogService.ShowOkDialog(SmartBrowserMui.GetString("labelSortAndMarkElements", "Sort and Mark Elements"),
-                    $"{string.Format(SmartBrowserMui.GetString("messageElementsOfCategoryRenumbered"), numberingFamiliesResult.RenumberedFamilies.Count, categoryName, markParameter.ParameterName)}");
+                    string.Format(SmartBrowserMui.GetString("messageElementsOfCategoryRenumbered"), numberingFamiliesResult.RenumberedFamilies.Count, categoryName, markParameter.ParameterName));
             }
             else
             {
