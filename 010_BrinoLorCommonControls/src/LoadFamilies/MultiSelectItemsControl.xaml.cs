@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;
 using BrinoLor.Utilities;
@@ -48,9 +47,4 @@ public class MultiSelectItemsWithColumnCaptions<T> : BindableBase
             OnPropertyChanged("Items");
         }
     }
-
-    #region Implementation of INotifyPropertyChanged
-    public event PropertyChangedEventHandler? PropertyChanged;
-    #endregion
-
 }
